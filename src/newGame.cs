@@ -37,8 +37,7 @@ public class newGame : MonoBehaviour {
 			}else{
 			
 			
-			circuit2.texture     = circuit2_n;
-			circuit3.texture     = circuit3_n;
+			circuit1.texture     = circuit1_n;
 			}
 			
 
@@ -50,8 +49,7 @@ public class newGame : MonoBehaviour {
 
 			
 			
-			circuit1.texture     = circuit1_n;
-			circuit3.texture     = circuit3_n;
+			circuit2.texture     = circuit2_n;
 			}
 		
 		if(circuit3.HitTest(touch.position)){
@@ -61,8 +59,7 @@ public class newGame : MonoBehaviour {
 			}else{
 			
 			
-			circuit2.texture     = circuit2_n;
-			circuit1.texture     = circuit1_n;
+			circuit3.texture     = circuit3_n;
 			}
 			if(back.HitTest(touch.position)){
 				back.audio.Play();
