@@ -213,9 +213,13 @@ public class RaceTests : GameTest
 		Transform arrow = At("/Player3/Arrow").transform;
 		Engine.Frame();
 		Quaternion first = arrow.rotation;
+		Vector3 aim = arrow.rotation * new Vector3(0, 0, 1);
+		Assert.True(aim.z > 0);
+		Assert.Equal(0.5f, aim.x / aim.z, 3); // toward CP1 at x 10, z 20
 		Enter("/Player3", "/CP1");
 		Engine.Frame();
-		Assert.NotEqual(first, arrow.rotation);
+		aim = arrow.rotation * new Vector3(0, 0, 1);
+		Assert.Equal(1f, aim.x / aim.z, 3); // toward CP2 at x 20, z 20
 		foreach (string checkpoint in new[] { "/CP2", "/CP3", "/CP4" })
 			Enter("/Player3", checkpoint);
 		Engine.Frame();
