@@ -84,9 +84,9 @@ public class Checkpoints : MonoBehaviour {
 		}
 		
 		if(col.CompareTag("Finish")) {
-			// Lap values are read from Elapsed before the reset. Each is one component, so a
-			// 1:05.250 lap gives tMin 1, tSec 5, tMili 250.
-			timpul = sw.Elapsed.Seconds;
+			// Lap values are read from Elapsed before the reset. timpul is the whole lap in seconds;
+			// the others are one component each, so a 1:05.250 lap gives tMin 1, tSec 5, tMili 250.
+			timpul = (float)sw.Elapsed.TotalSeconds;
 			tMili = sw.Elapsed.Milliseconds;
 			tMin = sw.Elapsed.Minutes;
 			tSec = sw.Elapsed.Seconds;
@@ -135,7 +135,7 @@ public class Checkpoints : MonoBehaviour {
 						  
 			}
 		// Milliseconds run 0-999, so that field can show three digits, as in "01:05:250".
-		timeru.text = string.Format("{0:D2}:{1:D2}:{2:D2}", sw.Elapsed.Minutes, sw.Elapsed.Seconds, sw.Elapsed.Milliseconds);	
+		timeru.text = string.Format("{0:D2}:{1:D2}:{2:D3}", sw.Elapsed.Minutes, sw.Elapsed.Seconds, sw.Elapsed.Milliseconds);	
 		counterul = 3; 
 		}
 	}

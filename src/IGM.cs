@@ -191,9 +191,9 @@ public class IGM : MonoBehaviour
             minimap.enabled = false;
             cameraAP.enabled = false;
             SPEEDO.SetActive(false);
-            // Minutes with no padding, then seconds and the third field padded to two digits. For
-            // example, 1, 5 and 7 give "1:05:07".
-            timeVal.GetComponent<TextMesh>().text = string.Format("{0:0}:{1:00}:{2:00}", checkpoint.tMin, checkpoint.tSec, checkpoint.tMili);
+            // Minutes with no padding, then seconds padded to two digits and milliseconds to three.
+            // For example, 1, 5 and 7 give "1:05:007".
+            timeVal.GetComponent<TextMesh>().text = string.Format("{0:0}:{1:00}:{2:000}", checkpoint.tMin, checkpoint.tSec, checkpoint.tMili);
             positionVal.GetComponent<TextMesh>().text = positionR.pozitie.ToString();
             // Freezes the simulation under the results screen. Both results buttons set it back to
             // 1 before loading a scene.

@@ -152,6 +152,7 @@ public class Reset : MonoBehaviour {
 	        rigidbody.transform.position = resetpos;
 	        Quaternion resetRotation = lastResetBox.transform.localRotation;
 	        resetRotation.z = 0;
+			resetRotation.x = 0;
 	        rigidbody.transform.rotation = resetRotation;
 	        rigidbody.velocity = Vector3.zero;
 	        rigidbody.angularVelocity = Vector3.zero;

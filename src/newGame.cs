@@ -32,7 +32,8 @@ public class newGame : MonoBehaviour {
 		foreach(Touch touch in Input.touches){
 		if(circuit1.HitTest(touch.position)){
 				circuit1.texture     = circuit1_i;
-				circuit1.audio.Play();
+				if(touch.phase == TouchPhase.Began)
+					circuit1.audio.Play();
 				circuit=1;
 			}else{
 			
@@ -43,7 +44,8 @@ public class newGame : MonoBehaviour {
 
 		if(circuit2.HitTest(touch.position)){
 				circuit2.texture     = circuit2_i;
-				circuit2.audio.Play();
+				if(touch.phase == TouchPhase.Began)
+					circuit2.audio.Play();
 				circuit=2;
 			}else{
 
@@ -54,7 +56,8 @@ public class newGame : MonoBehaviour {
 		
 		if(circuit3.HitTest(touch.position)){
 				circuit3.texture     = circuit3_i;
-				circuit3.audio.Play();
+				if(touch.phase == TouchPhase.Began)
+					circuit3.audio.Play();
 				circuit=3;
 			}else{
 			
