@@ -80,7 +80,7 @@ public class Checkpoints : MonoBehaviour {
 	void OnTriggerEnter (Collider col) {
 		if(col.CompareTag ("Checkpoint")) {
 			i++;
-			StartCoroutine(corutina1());
+			StartCoroutine(showTimerRed());
 		}
 		
 		if(col.CompareTag("Finish")) {
@@ -145,7 +145,7 @@ public class Checkpoints : MonoBehaviour {
 	/// <summary>
 	/// Shows the timer in red for 3 seconds after each checkpoint.
 	/// </summary>
-	IEnumerator corutina1() {
+	IEnumerator showTimerRed() {
 		timeru.color = Color.red;
 		yield return new WaitForSeconds(3);
 		timeru.color = Color.white;

@@ -767,7 +767,7 @@ public class MainMenu : MonoBehaviour {
 				// later load re-shows it.
 				Ad.ShowOnLoad=false;
 				Ad.hideBanner ();
-				StartCoroutine (corutina1 ());
+				StartCoroutine (waitFiveSeconds ());
 					interstitial.showInterstitialImmediately ();
 					
 				raceStart.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -896,7 +896,7 @@ public class MainMenu : MonoBehaviour {
 	/// <summary>
 	/// Waits 5 seconds and then ends. It changes no state.
 	/// </summary>
-	IEnumerator corutina1 ()
+	IEnumerator waitFiveSeconds ()
 	{
 		yield return new WaitForSeconds (5f);
 	}

@@ -98,9 +98,9 @@ public class Reset : MonoBehaviour {
         rigidbody.transform.rotation = resetRotation;
         rigidbody.velocity = Vector3.zero;
         rigidbody.angularVelocity = Vector3.zero;
-		// Blocks the touch reset until corutina2 clears the flag.
+		// Blocks the touch reset until enableRecoveryLater clears the flag.
 		recoveryDisable = true;
-		StartCoroutine (corutina2());
+		StartCoroutine (enableRecoveryLater());
 		worldcollided = true; 
 		System.GC.Collect();
 				
@@ -134,7 +134,7 @@ public class Reset : MonoBehaviour {
 					
 					speedo.gameObject.SetActive(false);
 					// timeScale 0 pauses the game. It also holds the WaitForSeconds cooldown in
-					// corutina2.
+					// enableRecoveryLater.
 					Time.timeScale = 0;
 					cameraIGM.enabled = true;
 					cameraAP.enabled = false;
@@ -161,7 +161,7 @@ public class Reset : MonoBehaviour {
 	
 	
 	
-	IEnumerator corutina2() {
+	IEnumerator enableRecoveryLater() {
 		
 		yield return new WaitForSeconds(10);
 		recoveryDisable = false;
