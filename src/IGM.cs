@@ -22,7 +22,7 @@ public class IGM : MonoBehaviour
     GameObject restart;
     GameObject mainMenu;
     GameObject inGameMenu;
-    GameObject audio;
+    GameObject audioButton;
     GameObject controls;
     GameObject about;
     GameObject optionsBack;
@@ -87,7 +87,7 @@ public class IGM : MonoBehaviour
         restart = GameObject.Find("/inGaimMenu/IGM/Restart");
         mainMenu = GameObject.Find("/inGaimMenu/IGM/Main Menu");
         inGameMenu = GameObject.Find("/inGaimMenu/IGM");
-        audio = GameObject.Find("/inGaimMenu/OptionsMenu/Audio");
+        audioButton = GameObject.Find("/inGaimMenu/OptionsMenu/Audio");
         controls = GameObject.Find("/inGaimMenu/OptionsMenu/Controls");
         about = GameObject.Find("/inGaimMenu/OptionsMenu/About");
         optionsBack = GameObject.Find("/inGaimMenu/OptionsMenu/Back");
@@ -211,7 +211,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -220,7 +220,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = greenButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -229,7 +229,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = greenButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -238,7 +238,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = greenButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -247,7 +247,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = greenButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = greenButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -256,7 +256,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = greenButton;
                     break;
@@ -265,7 +265,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -274,7 +274,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = greenButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -297,7 +297,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -308,7 +308,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -319,7 +319,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -330,7 +330,7 @@ public class IGM : MonoBehaviour
                     options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     restart.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     mainMenu.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     break;
@@ -397,7 +397,7 @@ public class IGM : MonoBehaviour
                         break;
                 case 5:
                     gameObject.audio.Play();
-                    audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+                    audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
                     inGameMenu.gameObject.SetActive(false);
                     audioSet.gameObject.SetActive(true);
 					controlsSet.gameObject.SetActive(false);
@@ -606,7 +606,7 @@ public class IGM : MonoBehaviour
             // After any release, the option buttons go back to blue so no pressed highlight stays
             // on them.
             options.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
-            audio.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
+            audioButton.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
             about.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
             optionsBack.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;
             controls.GetComponentInChildren<SpriteRenderer>().sprite = blueButton;

@@ -20,7 +20,7 @@ public class MainMenu : MonoBehaviour {
 	GameObject help;
 	GameObject moreGames;
 	GameObject mainMenu;
-	GameObject audio;
+	GameObject audioButton;
 	GameObject controls;
 	GameObject difficulty;
 	GameObject about;
@@ -95,7 +95,7 @@ public class MainMenu : MonoBehaviour {
 		mainMenu = GameObject.Find ("MainMenu");
 		aboutScreen = GameObject.Find ("/AboutScreen");
 		aboutBack = GameObject.Find ("/AboutScreen/Back");
-		audio = GameObject.Find ("/OptionsMenu/Audio");
+		audioButton = GameObject.Find ("/OptionsMenu/Audio");
 		difficulty = GameObject.Find ("/OptionsMenu/Difficulty");
 		controls = GameObject.Find ("/OptionsMenu/Controls");
 		about = GameObject.Find ("/OptionsMenu/About");
@@ -278,7 +278,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = greenButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -295,7 +295,7 @@ public class MainMenu : MonoBehaviour {
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = greenButton;
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -311,7 +311,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -328,7 +328,7 @@ public class MainMenu : MonoBehaviour {
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = greenButton;
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -342,7 +342,7 @@ public class MainMenu : MonoBehaviour {
 				break;
 			case 5:
 				//activare audio
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = greenButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = greenButton;
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -363,7 +363,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				timeTrial.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -380,7 +380,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				timeTrial.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -397,7 +397,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				timeTrial.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -414,7 +414,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -445,7 +445,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -462,7 +462,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -479,7 +479,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -501,7 +501,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -518,7 +518,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -535,7 +535,7 @@ public class MainMenu : MonoBehaviour {
 				playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
@@ -588,7 +588,7 @@ public class MainMenu : MonoBehaviour {
 				break;
 			case 5:
 				gameObject.audio.Play ();
-				audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+				audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 				mainMenu.gameObject.SetActive (false);
 				raceMenu.gameObject.SetActive (false);
 				audioSet.gameObject.SetActive (true);
@@ -869,7 +869,7 @@ public class MainMenu : MonoBehaviour {
 			playGame.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 			options.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 			moreGames.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
-			audio.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
+			audioButton.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 			about.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 			optionsBack.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
 			normalRace.GetComponentInChildren<SpriteRenderer> ().sprite = blueButton;
