@@ -110,9 +110,9 @@ public class Checkpoints : MonoBehaviour {
 	void Update () {
 		// The car is frozen every frame until counterul falls from 3 to 0.
 		if(!started) {
-		  playa.rigidbody.constraints = RigidbodyConstraints.FreezeAll;  
+		  playa.constraints = RigidbodyConstraints.FreezeAll;  
 		counterul -= Time.deltaTime;
-		countdown.GetComponent<GUIText>().text = counterul.ToString("#");
+		countdown.text = counterul.ToString("#");
 			
 		  if (counterul <= 0) {
 			  if(PlayerPrefs.GetInt("RaceType") == 1) {
@@ -123,7 +123,7 @@ public class Checkpoints : MonoBehaviour {
 				  dummy.gameObject.SetActive(false);
 				  position.gameObject.SetActive(false);
 			  }
-		      playa.rigidbody.constraints = RigidbodyConstraints.None;
+		      playa.constraints = RigidbodyConstraints.None;
 			  countdown.gameObject.SetActive(false);
 			  started = true;
 			  started2 = false;

@@ -884,10 +884,10 @@ public class MainMenu : MonoBehaviour {
 		// Music mute is applied every frame from PlayerPrefs, so a toggle in case 21 takes effect
 		// on the same frame. A missing or unknown value leaves music unmuted.
 		if (PlayerPrefs.GetInt ("Music") == 2) {
-			(muzica.GetComponent<AudioSource> ()).audio.mute = false;
+			muzica.GetComponent<AudioSource> ().mute = false;
 		}
 		else if (PlayerPrefs.GetInt ("Music") == 1) {
-			(muzica.GetComponent<AudioSource> ()).audio.mute = true;
+			muzica.GetComponent<AudioSource> ().mute = true;
 		}
 		else {
 			muzica.GetComponent<AudioSource> ().mute = false;

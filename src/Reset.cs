@@ -42,7 +42,7 @@ public class Reset : MonoBehaviour {
 		laps = GetComponent<Checkpoints>().laps;
 		
 		if(col.CompareTag ("ResetPoints")) {
-			colliderName = col.collider.name;
+			colliderName = col.name;
 			lastResetBox2 = lastResetBox;
 			// GameObject.Find returns the first object with this name, so reset point names must
 			// be unique.
@@ -88,14 +88,13 @@ public class Reset : MonoBehaviour {
 	}
 	
 	private void reset() {
-		Vector3 resetpos = lastResetBox.transform.position;
-        rigidbody.transform.position = resetpos;
-        Quaternion resetRotation = lastResetBox.transform.localRotation;
+        transform.position = lastResetBox.position;
+        Quaternion resetRotation = lastResetBox.localRotation;
         // Clearing x and z keeps only the turn about the vertical axis, so the car is put back
         // upright.
         resetRotation.z = 0;
 		resetRotation.x = 0;
-        rigidbody.transform.rotation = resetRotation;
+        transform.rotation = resetRotation;
         rigidbody.velocity = Vector3.zero;
         rigidbody.angularVelocity = Vector3.zero;
 		// Blocks the touch reset until enableRecoveryLater clears the flag.
@@ -148,12 +147,11 @@ public class Reset : MonoBehaviour {
 		}
 		// GetKey stays true while R is held, so the car is moved back on every frame.
 		if(Input.GetKey (KeyCode.R) && recoveryDisable == false) {
-			Vector3 resetpos = lastResetBox.transform.position;
-	        rigidbody.transform.position = resetpos;
-	        Quaternion resetRotation = lastResetBox.transform.localRotation;
+	        transform.position = lastResetBox.position;
+	        Quaternion resetRotation = lastResetBox.localRotation;
 	        resetRotation.z = 0;
 			resetRotation.x = 0;
-	        rigidbody.transform.rotation = resetRotation;
+	        transform.rotation = resetRotation;
 	        rigidbody.velocity = Vector3.zero;
 	        rigidbody.angularVelocity = Vector3.zero;
 		}

@@ -16,7 +16,7 @@ public class directie : MonoBehaviour {
 	}
 	void Update(){
 		
-		gameObject.transform.LookAt(new Vector3(nextCheck.transform.position.x, camera.transform.position.y, nextCheck.transform.position.z));
+		transform.LookAt(new Vector3(nextCheck.transform.position.x, camera.position.y, nextCheck.transform.position.z));
 		
 	}
 	
