@@ -87,8 +87,9 @@ public class MainMenu : MonoBehaviour {
 		// calls showInterstitialImmediately.
 		interstitial.prepareInterstitial ();
 		// GameObject.Find only returns active objects, so every lookup has to happen here, before
-		// lines 107 to 113 deactivate the submenus. Moving a Find below those lines would leave
-		// its field null. A leading slash means the name must be a root object in the hierarchy.
+		// the SetActive (false) calls below deactivate the submenus. Moving a Find below those calls
+		// would leave its field null. A leading slash means the name must be a root object in the
+		// hierarchy.
 		playGame = GameObject.Find ("/MainMenu/New Game");
 		options = GameObject.Find ("/MainMenu/Options");
 		moreGames = GameObject.Find ("/MainMenu/More Games");
